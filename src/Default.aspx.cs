@@ -36,7 +36,7 @@ namespace CallaDex
             msg.Append("Mensagem: " + txtMensagem.Text ?? "");
             m.Body = msg.ToString();
             
-            SmtpClient smtp = new SmtpClient("smtp.company.example", 587);
+            SmtpClient smtp = new SmtpClient();
             smtp.Credentials = new NetworkCredential("comercial@company.example", "YOUR_SMTP_PASSWORD");
             try
             {
