@@ -39,10 +39,10 @@ try:
     check("send: success note, fields cleared", "Dados enviados com sucesso, aguarde um consultor entrar em contato" in page and cleared(page))
     sent = [email.message_from_string(m, policy=email.policy.default) for m in messages()]
     check("send: one message reached the stand-in", len(sent) == 1)
-    m = sent[0]
-    check("send: headers", (m["To"], m["From"].addresses[0].display_name, m["Reply-To"], m["Subject"])
-          == ("comercial@company.example", "Ana Lúcia", "ana@example.com", "Orçamento"))
-    check("send: body", m.get_content().splitlines() == ["Nome do Contato: Ana Lúcia", "E-mail do Contato: ana@example.com", "Assunto: Orçamento", "Mensagem: Olá"])
+    for m in sent[:1]:
+        check("send: headers", (m["To"], m["From"].addresses[0].display_name, m["Reply-To"], m["Subject"])
+              == ("comercial@company.example", "Ana Lúcia", "ana@example.com", "Orçamento"))
+        check("send: body", m.get_content().splitlines() == ["Nome do Contato: Ana Lúcia", "E-mail do Contato: ana@example.com", "Assunto: Orçamento", "Mensagem: Olá"])
 
     page = post(txtNome="", txtEmail="ana@localhost", txtAssunto="", txtMensagem="")
     check("validators: three required fields and the e-mail format", all(t in page for t in ("Informe o nome.", "Informe o assunto.", "Informe a mensagem.", "E-mail inválido.")) and "Informe o e-mail." not in page)
