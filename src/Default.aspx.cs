@@ -52,6 +52,7 @@ namespace CallaDex
                 lblError.Visible = true;
             }
             m.Dispose();
+            smtp.Dispose();
             // Fields are cleared whether sending succeeded or failed.
             txtNome.Text = string.Empty;
             txtAssunto.Text = string.Empty;
